@@ -34,6 +34,11 @@ public class FSCMainScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{	
+		if (GameManager.Instance.eatscript && Input.GetMouseButtonDown (0))
+		{
+			Vector3 point = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+			AddMask (point.x, point.y);
+		}
 	}
 	
 	public void FacebookButtonUp()

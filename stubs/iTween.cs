@@ -12,6 +12,7 @@ public class iTween : MonoBehaviour
     public enum LoopType { none, loop, pingPong }
 
     string kind, oncomplete;
+    Hashtable args;
     GameObject oncompleteTarget;
     Vector3 from, to;
     bool[] axes;
@@ -40,9 +41,16 @@ public class iTween : MonoBehaviour
 
     static void Launch(GameObject target, Hashtable args, string kind)
     {
-        foreach (var old in target.GetComponents<iTween>().Where(t => t.kind == kind)) old.End();
+        // A script that asks every frame for the tween already running gets that one going on; any
+        // other tween of the same kind replaces the running one.
+        foreach (var old in target.GetComponents<iTween>().Where(t => t.kind == kind && !t.stopped))
+        {
+            if (old.args.Count == args.Count && args.Keys.Cast<object>().All(k => Equals(old.args[k], args[k]))) return;
+            old.End();
+        }
         var t = target.AddComponent<iTween>();
         t.kind = kind;
+        t.args = args;
         t.from = t.Value;
         var goal = args.ContainsKey("position") ? (Vector3)args["position"] : t.from;
         t.axes = new[] { args.ContainsKey("x") || args.ContainsKey("position"), args.ContainsKey("y") || args.ContainsKey("position"), args.ContainsKey("z") || args.ContainsKey("position") };
