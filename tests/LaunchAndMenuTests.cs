@@ -117,10 +117,10 @@ public class LaunchAndMenuTests
         Assert.Contains("audio playing", p.Show("InGameMusic"));
 
         p.Do("tap backbtnUp", "wait 0.1");
-        Assert.Contains("level 1", p.Log.Substring(p.Log.LastIndexOf("level ")));
+        Assert.Equal("level 1", p.Level);
         Assert.Null(Engine.FindAny("InGameMusic"));
         p.Do("tap Play", "wait 0.1", "key Escape", "wait 0.1");
-        Assert.Contains("level 1", p.Log.Substring(p.Log.LastIndexOf("level ")));
+        Assert.Equal("level 1", p.Level);
     }
 
     [Fact]
@@ -142,9 +142,9 @@ public class LaunchAndMenuTests
         Assert.All(new[] { "PLATE", "SAUCE", "JUICE", "SALAD" }, k => Assert.True(Play.Locked(k, 10)));
 
         p.Do("tap backButton", "wait 0.1");
-        Assert.Contains("level 1", p.Log.Substring(p.Log.LastIndexOf("level ")));
+        Assert.Equal("level 1", p.Level);
         p.Do("tap Store", "wait 0.1", "tap CrossButtonUp", "wait 0.1");
-        Assert.Contains("level 1", p.Log.Substring(p.Log.LastIndexOf("level ")));
+        Assert.Equal("level 1", p.Level);
     }
 
     [Theory]
