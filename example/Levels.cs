@@ -315,5 +315,6 @@ public static class Levels
         Obj("Brush", -2f, 1f).AddComponent<DragColor>();
         Obj("Pencil", 2f, 1f).AddComponent<DragLine>();
         Sounds("EatSound", "BtnPress");
+        foreach (var n in new[] { "ParticleFirst", "ParticleSecond", "ParticleThird", "ParticleFourth" }) Particles(n, 1f);
     }
 }
