@@ -26,6 +26,7 @@ public sealed class Play
     public Play Do(params string[] commands)
     {
         foreach (var c in commands) host.Command(c);
+        Xunit.Assert.DoesNotContain("Exception in", Log);
         return this;
     }
 
