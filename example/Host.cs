@@ -53,12 +53,14 @@ public class Host
                 return;
             case "tap":
                 if (target == null) break;
+                if (OffScreen(target, w[1])) return;
                 mouse = Camera.main.WorldToScreenPoint(target.transform.position);
                 Frame(down: true);
                 Frame(up: true);
                 return;
             case "drag":
                 if (target == null) break;
+                if (OffScreen(target, w[1])) return;
                 var from = Camera.main.WorldToScreenPoint(target.transform.position);
                 var to = Camera.main.WorldToScreenPoint(new Vector3(Number(w[2]), Number(w[3])));
                 mouse = from;
@@ -75,6 +77,15 @@ public class Host
                 return;
         }
         output.WriteLine("no active object named " + (w.Length > 1 ? w[1] : "?"));
+    }
+
+    /// <summary>A finger touches only the screen: says so when the object's point lies off it.</summary>
+    bool OffScreen(GameObject target, string name)
+    {
+        var p = Camera.main.WorldToScreenPoint(target.transform.position);
+        if (p.x >= 0 && p.x <= Screen.width && p.y >= 0 && p.y <= Screen.height) return false;
+        output.WriteLine(name + " is off screen");
+        return true;
     }
 
     /// <summary>One line: active or not, position, sprite name(s) and alpha, and what plays.</summary>

@@ -55,7 +55,7 @@ public class CuttingAndTrayTests
 
         p.Do("tap backpress", "wait 0.1");
         Assert.Equal("level 2", p.Level);
-        p.Do("tap SelectChicken", "wait 1.5", "key Escape", "wait 0.1");
+        p.Do("wait 2", "tap SelectChicken", "wait 1.5", "key Escape", "wait 0.1");
         Assert.Equal("level 2", p.Level);
     }
 

@@ -6,12 +6,13 @@ public class MixDipFryTests
     [Fact]
     public void MixingPutsTheEggInMixesWithTheGrinderPoursCornThenGreatJob()
     {
-        var p = new Play().ToMixing("FirstShapeSelect").Do("tap Grander", "wait 1.2");
+        var p = new Play().ToMixing("FirstShapeSelect").Do("tap Grander", "wait 1.2", "tap Corn");
         Assert.Contains("(1.20, -0.40)", p.Show("Grander"));
+        Assert.Contains("Corn is off screen", p.Log);
 
-        p.Do("tap Egg", "wait 1.2");
+        p.Do("drag Egg -1 -1.3");
         Assert.Contains("(-1.06, -1.39)", p.Show("Egg"));
-        p.Do("tap Grander", "wait 6.5");
+        p.Do("drag Grander -1 -1.2", "wait 6.5");
         Assert.Contains("alpha 0.97", p.Show("Mixture"));
         Assert.Contains("(-0.99, 0.76)", p.Show("CornObject"));
         p.Do("tap Corn", "wait 1.2");
@@ -43,6 +44,7 @@ public class MixDipFryTests
         p.Do("drag Nugget2 0 0");
         Assert.Equal(GameObject.Find("Nugget2"), GameManager.Instance.Nugget);
         p.Do("wait 4.5");
+        Assert.Equal(2, p.Count("Inside the condtion"));
         Assert.Contains("(0.16, -1.89) sprite " + egg + "," + coated, p.Show("Nugget2"));
         Assert.Contains("(0.00, 5.00)", p.Show("GreatJob"));
         p.Do("tap Nugget3", "wait 6");
