@@ -161,26 +161,29 @@ public static class Levels
     {
         var o = Empty("CuttingScene");
         o.AddComponent<CuttingScene>();
-        Obj("top", 1.172058f, 0.8637587f);
-        Obj("Jugg", 1.17f, 0.3f, width: 0.8f, order: 0);
-        Clips(Obj("GrandMixture", 1.17f, 0.3f), Clip("blend", 0.5f, true));
-        Obj("Mixture", 1.17f, 0.3f);
-        Button("Press", 1.9f, 1.7f, o, "PressbtnUp");
+        // The blender leaves as one; the mixing bowl's parts slide in with SaltPeeper once the meat is
+        // blended (they are placed where SaltPeeper arrives, then it is put off screen).
+        var jugg = Obj("Jugg", 1.17f, 0.3f, width: 0.8f, order: 0);
+        Obj("top", 1.172058f, 0.8637587f, jugg);
+        Clips(Obj("GrandMixture", 1.17f, 0.3f, jugg), Clip("blend", 0.5f, true));
+        Obj("Mixture", 1.17f, 0.3f, jugg);
+        Button("Press", 1.9f, 1.7f, o, "PressbtnUp", jugg);
         Button("Meet", -1.335547f, -1.973308f, o, "MeetBtnUp").AddComponent<Drag>();
-        Obj("SaltPeeper", -5f, -0.003029704f, width: 1.5f, order: 0);
-        Button("Salt", 1.02741f, -0.7042922f, o, "SaltpreeUp").AddComponent<Drag>();
-        Button("Peeper", 0.01164946f, -0.8877594f, o, "PeeperBtnup").AddComponent<Drag>();
+        var saltPeeper = Obj("SaltPeeper", 0.1561349f, -0.003029704f, width: 1.5f, order: 0);
+        Button("Salt", 1.02741f, -0.7042922f, o, "SaltpreeUp", saltPeeper).AddComponent<Drag>();
+        Button("Peeper", 0.01164946f, -0.8877594f, o, "PeeperBtnup", saltPeeper).AddComponent<Drag>();
         Particles("SaltAnimation", 1f, true);
         Particles("PeeperAnimation", 1f, true);
-        Obj("AfterSalt", -1f, -1.5f);
-        Obj("AfterPeeper", -1f, -1.5f);
-        var bowl = Obj("BowlGreenStuff", 0.5f, 1.2f);
+        Obj("AfterSalt", -1f, -1.5f, saltPeeper);
+        Obj("AfterPeeper", -1f, -1.5f, saltPeeper);
+        var bowl = Obj("BowlGreenStuff", 0.5f, 1.2f, saltPeeper);
         Obj("BowelUpper", 0.5f, -0.3f, bowl, order: 0);
         Button("BowlGreen", 0.5f, -0.3f, o, "BowlpressUp", bowl);
-        Obj("Greenstuf", -0.18f, -1.2f);
-        Button("Spoon", 1.5f, -2.6f, o, "SpoonpressUp");
-        Obj("mixedmeet", -1f, -1.5f);
-        Obj("Meetinsalt", -1f, -1.5f);
+        Obj("Greenstuf", -0.18f, -1.2f, saltPeeper);
+        Button("Spoon", 1.5f, -2.6f, o, "SpoonpressUp", saltPeeper);
+        Obj("mixedmeet", -1f, -1.5f, saltPeeper);
+        Obj("Meetinsalt", -1f, -1.5f, saltPeeper);
+        saltPeeper.transform.position = new Vector3(-5f, -0.003029704f);
         var cheese = Empty("CheezObject", 5f, -0.1207653f);
         Button("Chez", 4f, -0.62f, o, "ChezpressBtnup", cheese).AddComponent<Drag>();
         Particles("Chezpartical", 1f, true);

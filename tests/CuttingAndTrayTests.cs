@@ -42,12 +42,16 @@ public class CuttingAndTrayTests
     [Fact]
     public void CuttingStepsWaitForTheStepBeforeThem()
     {
-        var p = new Play().ToCutting("SelectChicken").Do("tap Peeper", "tap Salt", "tap Spoon", "wait 1");
+        var p = new Play().ToCutting("SelectChicken").Do("tap BowlGreen", "tap Peeper", "tap Salt", "tap Spoon");
+        Assert.Equal(4, p.Count("is off screen"));
+        p.Do("tap Press", "wait 1");
+        Assert.Contains("animator stopped", p.Show("GrandMixture"));
+
+        p.Do("tap Meet", "wait 3", "tap Press", "wait 3.5", "tap Peeper", "tap Salt", "tap Spoon", "wait 1");
+        Assert.Contains("(10.73, 1.70)", p.Show("Press"));
         Assert.Contains("(0.01, -0.89)", p.Show("Peeper"));
         Assert.Contains("(1.03, -0.70)", p.Show("Salt"));
         Assert.Contains("(1.50, -2.60)", p.Show("Spoon"));
-        p.Do("tap Press", "wait 1");
-        Assert.Contains("animator stopped", p.Show("GrandMixture"));
 
         p.Do("tap BowlGreen", "wait 2", "tap Salt", "wait 1");
         Assert.Contains("(1.03, -0.70)", p.Show("Salt"));
@@ -66,10 +70,10 @@ public class CuttingAndTrayTests
         Assert.Contains("inactive (1.50, 0.41)", p.Show("Meet"));
         Assert.Contains("active", p.Show("GrandMixture"));
 
-        p.Do("drag Salt 0.5 2");
+        p.Do("tap Press", "wait 3.5", "drag Salt 0.5 2");
         Assert.Contains("(1.03, -0.70)", p.Show("Salt"));
 
-        p.Do(Play.CuttingSteps.Skip(2).ToArray());
+        p.Do(Play.CuttingSteps.Skip(4).ToArray());
         p.Do("drag Blades 2 0.5");
         Assert.Contains("(1.00, -0.69)", p.Show("Blades"));
         p.Do("drag Blades 1.5 -1.2");
