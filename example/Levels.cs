@@ -280,7 +280,7 @@ public static class Levels
         var table = sprites;
         var dialog = new tk2dSpriteCollectionData().Add("dlg box", 4.4f, 6.6f).Add("cross", 0.5f, 0.5f).Add("lock");
         foreach (var kind in new[] { "plated_", "ketchupd_", "drinkd_", "saladd_" })
-            for (int i = 1; i <= 15; i++) dialog.Add(kind + i);
+            for (int i = 1; i <= 15; i++) dialog.Add(kind + i, 0.7f, 0.7f);
         foreach (var kind in new[] { "plate_", "ketchup_", "drink_", "salad_" })
             for (int i = 1; i <= 15; i++) table.Add(kind + i);
 
@@ -299,19 +299,21 @@ public static class Levels
         ShapeSprites("after_");
         for (int i = 1; i <= 3; i++) Obj("Nugget" + i, -1.2f + 0.6f * i, -1.6f, sprite: "after_1");
         Particles("Nugget", 1f);
-        Button("Eat", 2f, -2.6f, o, "EatBtnPress1");
 
-        var buttons = Empty("buttons");
+        // Eat slides buttons 4.275 to the left: the food buttons and Eat leave the screen, the
+        // right-hand column reaches its left edge.
+        var buttons = Empty("buttons", -0.25f, -0.4851795f);
+        Button("Eat", 0, -3.4f, o, "EatBtnPress1", buttons);
         Button("Plates", -1.8f, 3.6f, o, "PlateBtnUp", buttons);
-        Button("Ketchup", -0.6f, 3.6f, o, "KetchupBtnUp", buttons);
-        Button("Drinks", 0.6f, 3.6f, o, "DrinkBtnUp", buttons);
-        Button("Salad", 1.8f, 3.6f, o, "SaladBtnUp", buttons);
-        Button("Capture", -2f, -3.5f, fsc, "CaptureButtonUp", buttons);
-        Button("Facebook", -1.2f, -3.5f, fsc, "FacebookButtonUp", buttons);
-        Button("Home", -0.4f, -3.5f, o, "Homebtnpress", buttons);
-        Button("backward", 0.4f, -3.5f, o, "backward", buttons);
-        Button("Bckbtnup", 1.2f, -3.5f, o, "Bckbtnup", buttons);
-        Button("Frwrd", 2f, -3.5f, o, "Frwrd", buttons);
+        Button("Ketchup", -0.9f, 3.6f, o, "KetchupBtnUp", buttons);
+        Button("Drinks", 0, 3.6f, o, "DrinkBtnUp", buttons);
+        Button("Salad", 0.9f, 3.6f, o, "SaladBtnUp", buttons);
+        Button("Capture", 2.1f, 3.6f, fsc, "CaptureButtonUp", buttons, 0.5f);
+        Button("Facebook", 2.1f, 2.9f, fsc, "FacebookButtonUp", buttons, 0.5f);
+        Button("Home", 2.1f, 2.2f, o, "Homebtnpress", buttons, 0.5f);
+        Button("backward", 2.1f, -2.2f, o, "backward", buttons, 0.5f);
+        Button("Bckbtnup", 2.1f, -2.9f, o, "Bckbtnup", buttons, 0.5f);
+        Button("Frwrd", 2.1f, -3.6f, o, "Frwrd", buttons, 0.5f);
 
         Obj("DepthMask", 0, 6f, sprite: "mask", width: 0.3f);
         Empty("MaskClone");

@@ -16,8 +16,9 @@ public class ToppingsTests
     {
         var p = new Play().ToToppings().Do("tap " + button, "wait 0.1");
         Assert.Contains("inactive", p.Show("buttons"));
+        Assert.Contains("inactive", p.Show("Eat"));
         var items = Enumerable.Range(1, 15).Select(i => GameObject.Find(item + i)).ToList();
-        Assert.All(items, Assert.NotNull);
+        Assert.All(items, o => Assert.InRange(o.transform.position.y, -3.28f, 3.28f));
         Assert.Equal(Enumerable.Range(1, 15).Select(i => i >= 10), items.Select(o => o.transform.childCount == 1));
         Assert.Contains("sprite lock", p.Show("lock"));
 
@@ -29,7 +30,7 @@ public class ToppingsTests
 
         p.Do("tap " + button, "wait 0.1", "tap crossDialog", "wait 0.1");
         Assert.Null(GameObject.Find(item + "1"));
-        Assert.Contains("active (0.00, 0.00)", p.Show("buttons"));
+        Assert.Contains("active (-0.25, -0.49)", p.Show("buttons"));
         Assert.Contains("sprite " + sprite + "4", p.Show(table));
     }
 
@@ -79,6 +80,12 @@ public class ToppingsTests
         Assert.Equal(1, Masks(null));
         Assert.Contains("(0.00, -1.80)", p.Show("DepthMask(Clone)"));
         Assert.Contains("audio playing", p.Show("EatSound"));
+
+        p.Do("tap Plates", "tap Facebook", "tap Capture", "send FSCMainScript screenShotCapture", "tap Home", "wait 0.1");
+        Assert.Contains("Plates is off screen", p.Log);
+        Assert.Contains("[android] isNetworkOnline()", p.Log);
+        Assert.Contains("[android] showProgressDialog()", p.Log);
+        Assert.Equal("level 1", p.Level);
     }
 
     [Fact]
