@@ -53,15 +53,15 @@ public class Host
                 return;
             case "tap":
                 if (target == null) break;
-                if (OffScreen(target, w[1])) return;
                 mouse = Camera.main.WorldToScreenPoint(target.transform.position);
+                if (OffScreen(mouse, w[1])) return;
                 Frame(down: true);
                 Frame(up: true);
                 return;
             case "drag":
                 if (target == null) break;
-                if (OffScreen(target, w[1])) return;
                 var from = Camera.main.WorldToScreenPoint(target.transform.position);
+                if (OffScreen(from, w[1])) return;
                 var to = Camera.main.WorldToScreenPoint(new Vector3(Number(w[2]), Number(w[3])));
                 mouse = from;
                 Frame(down: true);
@@ -79,10 +79,9 @@ public class Host
         output.WriteLine("no active object named " + (w.Length > 1 ? w[1] : "?"));
     }
 
-    /// <summary>A finger touches only the screen: says so when the object's point lies off it.</summary>
-    bool OffScreen(GameObject target, string name)
+    /// <summary>A finger touches only the screen: says so when the object's screen point p lies off it.</summary>
+    bool OffScreen(Vector3 p, string name)
     {
-        var p = Camera.main.WorldToScreenPoint(target.transform.position);
         if (p.x >= 0 && p.x <= Screen.width && p.y >= 0 && p.y <= Screen.height) return false;
         output.WriteLine(name + " is off screen");
         return true;
