@@ -114,7 +114,7 @@ public static class Levels
         menu.AddComponent<Main_Menu>();
         menu.AddComponent<main>();
         Particles("Nuggets", 1f, x: 0, y: 2.5f);
-        Sounds("Btnpress", "BtnPress");
+        Sound("BtnPress");
         Obj("Open", -2, 3.6f);
         Obj("Close", -2, 3.6f);
         Button("Title", 0, 2.6f, menu, "TitleClick", size: 1.5f);
@@ -137,7 +137,7 @@ public static class Levels
         var o = Empty("CharacterSelection");
         o.AddComponent<CharacterSelection>();
         Sound("InGameMusic").AddComponent<BgSoundController>();
-        Sounds("Btnpress", "BtnPress");
+        Sound("BtnPress");
         Button("Selectchez", 0.03856492f, -5, o, "Selectchez", size: 1.2f);
         Button("SelectChicken", 1.465965f, -5, o, "Selectchicken", size: 1.2f);
         Button("SelectVagetable", -1.240684f, -5, o, "Selectvagetable", size: 1.2f);

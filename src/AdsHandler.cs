@@ -60,25 +60,25 @@ public class AdsHandler
     public void InitializeAds()
     {
         //Initialzieation of Heyzap
-        if (lcHeyzapPubId.Equals(null) == false)
+        if (string.IsNullOrEmpty(lcHeyzapPubId) == false)
         { InitialzieHeyzap(); }
 
         //Initialzieation of Chartboost
         InitializeChartboost();
 
         //Initialzieation of Admob Banner
-        if (lcAdmobBanner.Equals(null) == false)
+        if (string.IsNullOrEmpty(lcAdmobBanner) == false)
         { InitializeAdmobBanner(); }
 
         //Initialzieation of Admob Interstitial
-        if (lcAdmobIntstl.Equals(null) == false)
+        if (string.IsNullOrEmpty(lcAdmobIntstl) == false)
         { InitializeAdmobInterstitial(); }
 
         //Initialzieation of Android Native
         loadAndroidNative();
 
         //Initialzieation of Flurry
-        if (lcFlurry.Equals(null) == false)
+        if (string.IsNullOrEmpty(lcFlurry) == false)
         { InitializeFlurry(); }
     }
     #endregion
@@ -123,8 +123,9 @@ public class AdsHandler
 
     public void InitializeAdmobInterstitial()
     {
-        // Replaces any earlier interstitial. An AdMob interstitial shows only once, so callers
-        // reload after each show.
+        // Destroys and replaces any earlier interstitial. An AdMob interstitial shows only once, so
+        // callers reload after each show.
+        if (interstitial != null) interstitial.Destroy();
         interstitial = new InterstitialAd(lcAdmobIntstl);
         // Load an interstitial ad.
         interstitial.LoadAd(createAdRequest());

@@ -24,7 +24,7 @@ public class CharacterSelection : MonoBehaviour {
 
 		GameManager.Instance.i_SelectedCharacter=1;
 		Ingamesound=GameObject.Find("InGameMusic");
-		Btnclick=GameObject.Find("Btnpress");
+		Btnclick=GameObject.Find("BtnPress");
 		Ingamesound.audio.Play();
 
 		// move to character
@@ -125,7 +125,7 @@ public class CharacterSelection : MonoBehaviour {
 		// Escape is the Android back button.
 		if (Application.platform == RuntimePlatform.Android ) 
 		{
-			if(Input.GetKey(KeyCode.Escape)==true) 
+			if(Input.GetKeyDown(KeyCode.Escape)==true) 
 			{
                 Destroy(Ingamesound);
                 Application.LoadLevel(1);

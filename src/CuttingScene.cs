@@ -33,6 +33,7 @@ public class CuttingScene : MonoBehaviour {
 	bool mixturedone=true;
 	bool Salarydone=true;
 	bool Chezdone=true; bool Chezinbowldon=true;
+	bool postcheckdone=true;
 
 	void Start () {
 
@@ -96,7 +97,7 @@ public class CuttingScene : MonoBehaviour {
 
 		if(Application.platform==RuntimePlatform.Android)
 		{
-			if(Input.GetKey(KeyCode.Escape))
+			if(Input.GetKeyDown(KeyCode.Escape))
 			{
 				Application.LoadLevel(2);
 				
@@ -175,7 +176,7 @@ public class CuttingScene : MonoBehaviour {
 							                              "onCompleteTarget",gameObject));
 
 							iTween.RotateTo(Salt,iTween.Hash("z",360,"speed",80.0f,"time",0.5f));
-						
+							isSaltdone=false;
 						}
 					}
 				}
@@ -255,7 +256,7 @@ public class CuttingScene : MonoBehaviour {
 			{
 				if(BowlGreen.transform.position.y >-2.055412f)
 				{
-					if(BowlGreen.transform.position.y <-1.019835f)
+					if(BowlGreen.transform.position.y <-1.019835f && bowlgreendone)
 					{
 
 						iTween.MoveTo(GameObject.Find ("BowlGreenStuff"),iTween.Hash("x",-0.178844f,"y",-2.139191f,"time",0.5f));
@@ -285,13 +286,14 @@ public class CuttingScene : MonoBehaviour {
 						if(mixturedone)
 						{
 							
-							meetinc+=0.01f;
-							meetdec-=0.01f;
 							if(Spoon.transform.position.x !=currentspoonx )
 							{
 								if(Spoon.transform.position.y !=currentspoony)
 								{
-									
+									meetinc+=0.01f;
+									meetdec-=0.01f;
+									currentspoonx=Spoon.transform.position.x;
+									currentspoony=Spoon.transform.position.y;
 									GameObject.Find("Meetinsalt").transform.GetComponent<tk2dSprite>().color=new Color(1.0f,1.0f,1.0f,meetdec);
 									meetmixed.transform.GetComponent<tk2dSprite>().color=new Color(1.0f,1.0f,1.0f,meetinc);
 									
@@ -325,9 +327,9 @@ public class CuttingScene : MonoBehaviour {
 		{
 			if(Salary.transform.position.x <1.823382f)
 			{
-				if(Salary.transform.position.y >-1.181131f)
+				if(Salary.transform.position.y >-1.552026f)
 				{
-					if(Salary.transform.position.y <-1.552026f)
+					if(Salary.transform.position.y <-1.181131f)
 					{
 						if(Salarydone)
 						{
@@ -558,6 +560,9 @@ public class CuttingScene : MonoBehaviour {
 
 	public void postCheck()
 	{
+		// Both the spoon's and the bowl's tweens end here; the step runs once.
+		if(!postcheckdone) return;
+		postcheckdone=false;
 
 		if(GameManager.Instance.i_selectchez==1)
 		{

@@ -69,7 +69,7 @@ public class DippScene : MonoBehaviour {
 	void Update () 
 	{
 		if (Application.platform == RuntimePlatform.Android) {
-			if(Input.GetKey(KeyCode.Escape))
+			if(Input.GetKeyDown(KeyCode.Escape))
 			{
 				Application.LoadLevel(6);
 			}
@@ -141,7 +141,7 @@ public class DippScene : MonoBehaviour {
 	{
 		if(GameManager.Instance.i_firstshapeselect == true)
 		{
-			SelectNugget = GameManager.Instance.Nugget.AddComponent<tk2dSprite>();
+			SelectNugget = GameManager.Instance.Nugget.GetComponent<tk2dSprite>();
 			SelectNugget.Collection = collection;
 			SelectNugget.SetSprite( SelectNugget.Collection.GetSpriteIdByName("after_2"));
 			GameManager.Instance.Nugget.renderer.sortingOrder =5;
@@ -149,7 +149,7 @@ public class DippScene : MonoBehaviour {
 
 		if(GameManager.Instance.i_secondshapeselect == true)
 		{
-			SelectNugget = GameManager.Instance.Nugget.AddComponent<tk2dSprite>();
+			SelectNugget = GameManager.Instance.Nugget.GetComponent<tk2dSprite>();
 			SelectNugget.Collection = collection;
 			SelectNugget.SetSprite( SelectNugget.Collection.GetSpriteIdByName("after_1"));
 			GameManager.Instance.Nugget.renderer.sortingOrder =5;
@@ -157,7 +157,7 @@ public class DippScene : MonoBehaviour {
 		
 		if(GameManager.Instance.i_thirdshapeselect == true)
 		{
-			SelectNugget = GameManager.Instance.Nugget.AddComponent<tk2dSprite>();
+			SelectNugget = GameManager.Instance.Nugget.GetComponent<tk2dSprite>();
 			SelectNugget.Collection = collection;
 			SelectNugget.SetSprite( SelectNugget.Collection.GetSpriteIdByName("after_3"));
 			GameManager.Instance.Nugget.renderer.sortingOrder =5;

@@ -75,7 +75,7 @@ public class Drag : MonoBehaviour {
 		Vector3 mousePoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		//Convert that again into world coordinate better for consistent calculation
 		Vector3 pos = Camera.main.ScreenToWorldPoint(mousePoint) + offset;
-		transform.position = pos;
+		if(gameObject!= GameObject.Find("Blades")) transform.position = pos;
 
 
 
@@ -83,9 +83,9 @@ public class Drag : MonoBehaviour {
 
 
 		if(gameObject== GameObject.Find("Blades")){
-			if (gameObject.transform.position.y <0.4115198f){
+			if (pos.y <0.4115198f){
 
-					if(gameObject.transform.position.y >-0.3269417f){
+					if(pos.y >-0.3269417f){
 						transform.position= new Vector2(1f,pos.y);
 					}
 

@@ -75,6 +75,7 @@ public class DragColor : MonoBehaviour {
 	//And lastly OnMouseUp when the user release the object
 	void OnMouseUp() 
 	{      
+		Screen.showCursor = true;
 
 		if (ActionUpEvent != null) 
 		{

@@ -80,7 +80,7 @@ public class DragLine : MonoBehaviour
 		mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		mousePos.z = 0.0f;
 
-		if (!pointsList.Contains(mousePos))
+		if (!pointsList.Contains(pos))
 		{
 
 			pointsList.Add(pos);

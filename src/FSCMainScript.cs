@@ -14,7 +14,7 @@ public class FSCMainScript : MonoBehaviour {
 
 			if (instance == null)
 			{
-				instance = new FSCMainScript();
+				instance = (FSCMainScript) FindObjectOfType(typeof(FSCMainScript));
 			}
 			return instance;
 		}
@@ -107,6 +107,7 @@ public class FSCMainScript : MonoBehaviour {
 		tex.Apply(); 
 		
 		byte[] screenshot = tex.EncodeToPNG();
+		Destroy(tex);
 		
 		WWWForm wwwForm = new WWWForm();
 		wwwForm.AddBinaryData("image", screenshot, "InteractiveConsole.png");

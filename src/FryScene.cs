@@ -83,7 +83,7 @@ public class FryScene : MonoBehaviour {
 	void Update () 
 	{	
 		if (Application.platform == RuntimePlatform.Android) {
-			if(Input.GetKey(KeyCode.Escape))
+			if(Input.GetKeyDown(KeyCode.Escape))
 			{
 				Application.LoadLevel(8);
 			}
@@ -146,51 +146,51 @@ public class FryScene : MonoBehaviour {
 				Nugget3.renderer.sortingOrder = 5;
 
 				if (GameManager.Instance.i_firstshapeselect == true) {
-					SelectNuggetboil = Nugget1.AddComponent<tk2dSprite> ();
+					SelectNuggetboil = Nugget1.GetComponent<tk2dSprite> ();
 					SelectNuggetboil.Collection = collection;
 					SelectNuggetboil.SetSprite (SelectNuggetboil.Collection.GetSpriteIdByName ("after_2"));
 					SelectNuggetboil.renderer.sortingOrder = 7;
 
-					SelectNuggetboil = Nugget2.AddComponent<tk2dSprite> ();
+					SelectNuggetboil = Nugget2.GetComponent<tk2dSprite> ();
 					SelectNuggetboil.Collection = collection;
 					SelectNuggetboil.SetSprite (SelectNuggetboil.Collection.GetSpriteIdByName ("after_2"));
 					SelectNuggetboil.renderer.sortingOrder = 7;
 
-					SelectNuggetboil = Nugget3.AddComponent<tk2dSprite> ();
+					SelectNuggetboil = Nugget3.GetComponent<tk2dSprite> ();
 					SelectNuggetboil.Collection = collection;
 					SelectNuggetboil.SetSprite (SelectNuggetboil.Collection.GetSpriteIdByName ("after_2"));
 					SelectNuggetboil.renderer.sortingOrder = 7;
 				}
 				
 				if (GameManager.Instance.i_secondshapeselect == true) {
-					SelectNuggetboil = Nugget1.AddComponent<tk2dSprite> ();
+					SelectNuggetboil = Nugget1.GetComponent<tk2dSprite> ();
 					SelectNuggetboil.Collection = collection;
 					SelectNuggetboil.SetSprite (SelectNuggetboil.Collection.GetSpriteIdByName ("after_1"));
 					SelectNuggetboil.renderer.sortingOrder = 7;
 					
-					SelectNuggetboil = Nugget2.AddComponent<tk2dSprite> ();
+					SelectNuggetboil = Nugget2.GetComponent<tk2dSprite> ();
 					SelectNuggetboil.Collection = collection;
 					SelectNuggetboil.SetSprite (SelectNuggetboil.Collection.GetSpriteIdByName ("after_1"));
 					SelectNuggetboil.renderer.sortingOrder = 7;
 					
-					SelectNuggetboil = Nugget3.AddComponent<tk2dSprite> ();
+					SelectNuggetboil = Nugget3.GetComponent<tk2dSprite> ();
 					SelectNuggetboil.Collection = collection;
 					SelectNuggetboil.SetSprite (SelectNuggetboil.Collection.GetSpriteIdByName ("after_1"));
 					SelectNuggetboil.renderer.sortingOrder = 7;
 				}
 					
 				if (GameManager.Instance.i_thirdshapeselect == true) {
-					SelectNuggetboil = Nugget1.AddComponent<tk2dSprite> ();
+					SelectNuggetboil = Nugget1.GetComponent<tk2dSprite> ();
 					SelectNuggetboil.Collection = collection;
 					SelectNuggetboil.SetSprite (SelectNuggetboil.Collection.GetSpriteIdByName ("after_3"));
 					SelectNuggetboil.renderer.sortingOrder = 7;
 					
-					SelectNuggetboil = Nugget2.AddComponent<tk2dSprite> ();
+					SelectNuggetboil = Nugget2.GetComponent<tk2dSprite> ();
 					SelectNuggetboil.Collection = collection;
 					SelectNuggetboil.SetSprite (SelectNuggetboil.Collection.GetSpriteIdByName ("after_3"));
 					SelectNuggetboil.renderer.sortingOrder = 7;
 					
-					SelectNuggetboil = Nugget3.AddComponent<tk2dSprite> ();
+					SelectNuggetboil = Nugget3.GetComponent<tk2dSprite> ();
 					SelectNuggetboil.Collection = collection;
 					SelectNuggetboil.SetSprite (SelectNuggetboil.Collection.GetSpriteIdByName ("after_3"));
 					SelectNuggetboil.renderer.sortingOrder = 7;

@@ -27,7 +27,7 @@ public class Main_Menu : MonoBehaviour
 		}
 		}
 				Sparkle = GameObject.Find ("Nuggets");
-				Btnclick = GameObject.Find ("Btnpress");
+				Btnclick = GameObject.Find ("BtnPress");
 				Open = GameObject.Find ("Open");
 				close=GameObject.Find ("Close");
 				Open.SetActive (false);
@@ -49,7 +49,7 @@ public class Main_Menu : MonoBehaviour
 		void Update ()
 		{
 				if (Application.platform == RuntimePlatform.Android) {
-						if (Input.GetKey (KeyCode.Escape)) {
+						if (Input.GetKeyDown (KeyCode.Escape)) {
 
 						AdsHandler.Instance.loadAndroidNative ();
 						AdsHandler.Instance.obj.Call ("showAlert", "exitGame", "MainMenu", "Are you sure you want to exit ?");

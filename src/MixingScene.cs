@@ -58,7 +58,7 @@ public class MixingScene : MonoBehaviour
 	void Update ()
 	{
 		if (Application.platform == RuntimePlatform.Android) {
-						if (Input.GetKey (KeyCode.Escape)) {
+						if (Input.GetKeyDown (KeyCode.Escape)) {
 								Application.LoadLevel (4);
 						}
 				}

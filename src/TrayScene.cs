@@ -72,7 +72,7 @@ public class TrayScene : MonoBehaviour {
 		
 		// Android back goes to the same scene as Bckbtnup.
 		if(Application.platform==RuntimePlatform.Android){
-			if(Input.GetKey(KeyCode.Escape)){
+			if(Input.GetKeyDown(KeyCode.Escape)){
 				Application.LoadLevel(3);
 			}
 		}

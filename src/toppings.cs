@@ -88,7 +88,7 @@ public class toppings : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
-		if (Application.platform == RuntimePlatform.Android && Input.GetKey (KeyCode.Escape)) {
+		if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown (KeyCode.Escape)) {
 			destroyChilds ();
 			Application.LoadLevel (7);
 		}

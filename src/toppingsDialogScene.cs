@@ -54,7 +54,7 @@ public class toppingsDialogScene : MonoBehaviour
 		Sparkle = GameObject.Find ("Nugget");
 		SparkelParticalSystem = Sparkle.GetComponent<ParticleSystem> ();
 		SparkelParticalSystem.transform.renderer.sortingOrder = 45;
-		mainScript = new toppings ();
+		mainScript = (toppings) FindObjectOfType (typeof(toppings));
     }
 
 	

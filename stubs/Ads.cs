@@ -38,6 +38,7 @@ namespace GoogleMobileAds.Api
         public InterstitialAd(string adUnitId) { id = adUnitId; }
         public void LoadAd(AdRequest request) => Debug.Log("[admob] interstitial load " + id);
         public void Show() => Debug.Log("[admob] interstitial show " + id);
+        public void Destroy() => Debug.Log("[admob] interstitial destroy " + id);
     }
 }
 

@@ -40,15 +40,15 @@ public class MixDipFryTests
         Assert.Equal(GameObject.Find("Nugget3").transform.position.x, GameManager.Instance.positionnuggetx);
 
         p.Do("tap Nugget1", "wait 4.5");
-        Assert.Contains("(-0.89, -1.92) sprite " + egg + "," + coated, p.Show("Nugget1"));
+        Assert.Contains("(-0.89, -1.92) sprite " + coated + " ", p.Show("Nugget1"));
         p.Do("drag Nugget2 0 0");
         Assert.Equal(GameObject.Find("Nugget2"), GameManager.Instance.Nugget);
         p.Do("wait 4.5");
         Assert.Equal(2, p.Count("Inside the condtion"));
-        Assert.Contains("(0.16, -1.89) sprite " + egg + "," + coated, p.Show("Nugget2"));
+        Assert.Contains("(0.16, -1.89) sprite " + coated + " ", p.Show("Nugget2"));
         Assert.Contains("(0.00, 5.00)", p.Show("GreatJob"));
         p.Do("tap Nugget3", "wait 6");
-        Assert.Contains("(1.21, -1.87) sprite " + egg + "," + coated, p.Show("Nugget3"));
+        Assert.Contains("(1.21, -1.87) sprite " + coated + " ", p.Show("Nugget3"));
         Assert.Contains("(0.00, -1.06)", p.Show("GreatJob"));
         p.Do("tap Forward", "wait 0.1");
         Assert.Equal("level 7", p.Level);
@@ -75,7 +75,7 @@ public class MixDipFryTests
         Assert.Contains("audio playing", p.Show("NuggetInPan"));
         Assert.Contains("particles playing", p.Show("BubbleParticalSystem"));
         p.Do("wait 3");
-        Assert.Contains("(0.83, 0.38) sprite " + raw + "," + cooked, p.Show("Nuggetboil3"));
+        Assert.Contains("(0.83, 0.38) sprite " + cooked + " ", p.Show("Nuggetboil3"));
         Assert.Contains("(0.00, -1.06)", p.Show("GreatJob"));
         Assert.Contains("audio stopped", p.Show("heatsound"));
         p.Do("tap Forward", "wait 0.1");

@@ -126,6 +126,7 @@ public class ToppingsTests
         var p = new Play().ToToppings().Do("drag Brush 0 1");
         Assert.Equal(30, Masks("MaskClone"));
         Assert.Contains("(0.00, 1.00)", p.Show("Brush"));
+        Assert.True(Screen.showCursor);
 
         p.Do("drag Pencil 1 2");
         var line = GameObject.Find("Pencil").GetComponent<LineRenderer>();
