@@ -88,7 +88,7 @@ public class DippScene : MonoBehaviour {
 				Start1 = false;
 				GameManager.Instance.NuggetDone = false;
 
-				Destroy(GameManager.Instance.Nugget.GetComponent<Drag>() as Object);
+				Destroy(GameManager.Instance.Nugget.GetComponent<Drag>());
 			}
 		}
 
@@ -184,7 +184,7 @@ public class DippScene : MonoBehaviour {
 		if (Start1 == true) {
 			GameObject.Find ("BtnPress").audio.Play ();
 
-			Destroy(Nugget1.GetComponent<tk2dButton> () as Object);
+			Destroy(Nugget1.GetComponent<tk2dButton> ());
 			iTween.Stop(Nugget1);
 			iTween.MoveTo(Nugget1,iTween.Hash("x",1.445363f,"y",0.6469948f,"time",1f));
 			GameManager.Instance.Nugget = GameObject.Find("Nugget1");
@@ -197,7 +197,7 @@ public class DippScene : MonoBehaviour {
 		if (Start1 == true) {
 			GameObject.Find ("BtnPress").audio.Play ();
 
-			Destroy(Nugget2.GetComponent<tk2dButton> () as Object);
+			Destroy(Nugget2.GetComponent<tk2dButton> ());
 			iTween.Stop(Nugget2);
 			iTween.MoveTo(Nugget2,iTween.Hash("x",1.445363f,"y",0.6469948f,"time",1f));
 			GameManager.Instance.Nugget = GameObject.Find("Nugget2");
@@ -210,7 +210,7 @@ public class DippScene : MonoBehaviour {
 		if (Start1 == true) {
 			GameObject.Find ("BtnPress").audio.Play ();
 
-			Destroy(Nugget3.GetComponent<tk2dButton> () as Object);
+			Destroy(Nugget3.GetComponent<tk2dButton> ());
 			iTween.Stop(Nugget3);
 			iTween.MoveTo(Nugget3,iTween.Hash("x",1.445363f,"y",0.6469948f,"time",1f));
 			GameManager.Instance.Nugget = GameObject.Find("Nugget3");

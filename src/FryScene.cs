@@ -227,7 +227,7 @@ public class FryScene : MonoBehaviour {
 		ovenbtnpress = true;		
 		pressbtn = true;
 		iTween.RotateTo (OvenButton, iTween.Hash ("z", -90f, "speed", 80f, "time", 0.5f));
-		Destroy (OvenButton.GetComponent<tk2dButton> () as Object);
+		Destroy (OvenButton.GetComponent<tk2dButton> ());
 		FirePartical.particleSystem.Play ();
 	}
 	public void Nugget1press()
@@ -235,7 +235,7 @@ public class FryScene : MonoBehaviour {
 		if (ovenbtnpress) {
 			GameObject.Find ("BtnPress").audio.Play ();
 			nuggercounter++;
-			Destroy (Nugget1.GetComponent<tk2dButton> () as Object);
+			Destroy (Nugget1.GetComponent<tk2dButton> ());
 			iTween.Stop (Nugget1);			
 			iTween.MoveTo (Nugget1, iTween.Hash ("x", -0.03437901f, "y", -1.432151f, "time", 1f));
 		}
@@ -246,7 +246,7 @@ public class FryScene : MonoBehaviour {
 		if (ovenbtnpress) {
 			GameObject.Find ("BtnPress").audio.Play ();
 			nuggercounter++;
-			Destroy (Nugget2.GetComponent<tk2dButton> () as Object);
+			Destroy (Nugget2.GetComponent<tk2dButton> ());
 			iTween.Stop (Nugget2);			
 			iTween.MoveTo (Nugget2, iTween.Hash ("x", -0.03437901f, "y", -1.753155f, "time", 1f));
 		}
@@ -257,7 +257,7 @@ public class FryScene : MonoBehaviour {
 		if (ovenbtnpress) {
 			GameObject.Find ("BtnPress").audio.Play ();
 			nuggercounter++;
-			Destroy (Nugget3.GetComponent<tk2dButton> () as Object);
+			Destroy (Nugget3.GetComponent<tk2dButton> ());
 			iTween.Stop (Nugget3);
 			iTween.MoveTo (Nugget3, iTween.Hash ("x", -0.03437901f, "y", -1.432151f, "time", 1f));
 		}

@@ -61,7 +61,7 @@ public class TrayScene : MonoBehaviour {
 		_CuttSprite1=shape1.GetComponent<tk2dSprite>();
 		_CuttSprite2=shape2.GetComponent<tk2dSprite>();
 		
-		SparkelParticalSystem=(ParticleSystem)Sparkle.GetComponent<ParticleSystem>();
+		SparkelParticalSystem=Sparkle.GetComponent<ParticleSystem>();
 		// The particle renderer gets an explicit sorting order so the sparkles layer against the
 		// tk2d sprites.
 		SparkelParticalSystem.transform.renderer.sortingOrder=45;
