@@ -65,13 +65,10 @@ public class CuttingScene : MonoBehaviour {
 		Btnclick=GameObject.Find("BtnPress");
 
 
-		ParticleSystem ChezPartical=CheezPartical.GetComponent<ParticleSystem>();
 		CheezPartical.GetComponent<Renderer>().sortingOrder=30;
 
-		ParticleSystem PeeperPartical1=PeeperPartical.GetComponent<ParticleSystem>();
 		PeeperPartical.GetComponent<Renderer>().sortingOrder=20;
 
-		ParticleSystem Saltpartical1=Saltpartical.GetComponent<ParticleSystem>();
 		Saltpartical.GetComponent<Renderer>().sortingOrder=20;
 
 		 SparkelParticalSystem=Sparkle.GetComponent<ParticleSystem>();

@@ -38,9 +38,9 @@ public class DippScene : MonoBehaviour {
 
 		Forward = GameObject.Find ("Forward");
 
-		tk2dSprite _CuttSprite = Nugget1.GetComponent<tk2dSprite> ();
-		tk2dSprite _CuttSprite1 = Nugget2.GetComponent<tk2dSprite> ();
-		tk2dSprite _CuttSprite2 = Nugget3.GetComponent<tk2dSprite> ();
+		_CuttSprite = Nugget1.GetComponent<tk2dSprite> ();
+		_CuttSprite1 = Nugget2.GetComponent<tk2dSprite> ();
+		_CuttSprite2 = Nugget3.GetComponent<tk2dSprite> ();
 
 		Forward.SetActive (false);
 

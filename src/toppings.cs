@@ -146,8 +146,7 @@ public class toppings : MonoBehaviour {
 			GameManager.Instance.i_SelectedPlate = pItemNumber;
 			GameManager.Instance.b_isPlate = true;
 			
-			GameObject tmpCloth = GameObject.Find ("PlateOntalbe");
-			_Splate = tmpCloth.GetComponent<tk2dSprite> ();
+			_Splate = GameObject.Find ("PlateOntalbe").GetComponent<tk2dSprite> ();
 			if (_Splate != null) {
 				_Splate.spriteId = GameManager.Instance.i_SelectedPlate;
 			}
@@ -159,8 +158,7 @@ public class toppings : MonoBehaviour {
 			GameManager.Instance.i_Selectedketchup = pItemNumber;
 			GameManager.Instance.b_isKetchup = true;
 			
-			GameObject tmpCloth = GameObject.Find ("ketchupOntalbe");
-			_Sketchup = tmpCloth.GetComponent<tk2dSprite> ();
+			_Sketchup = GameObject.Find ("ketchupOntalbe").GetComponent<tk2dSprite> ();
 			if (_Sketchup != null) {
 				_Sketchup.SetSprite( _Sketchup.Collection.GetSpriteIdByName("ketchup_"+ GameManager.Instance.i_Selectedketchup));
 			}
@@ -170,8 +168,7 @@ public class toppings : MonoBehaviour {
 			GameManager.Instance.i_Selecteddrink = pItemNumber;
 			GameManager.Instance.b_isdrinks = true;
 			
-			GameObject tmpCloth = GameObject.Find ("drinksOntalbe");
-			_Sdrink = tmpCloth.GetComponent<tk2dSprite>();
+			_Sdrink = GameObject.Find ("drinksOntalbe").GetComponent<tk2dSprite>();
 			if (_Sdrink != null) {
 				_Sdrink.SetSprite(_Sdrink.Collection.GetSpriteIdByName("drink_"+ GameManager.Instance.i_Selecteddrink));
 			}
@@ -180,8 +177,7 @@ public class toppings : MonoBehaviour {
 			GameManager.Instance.i_Selectedsalad = pItemNumber;
 			GameManager.Instance.b_isSalad = true;
 			
-			GameObject tmpCloth = GameObject.Find ("saladOntalbe");
-			_Ssalad = tmpCloth.GetComponent<tk2dSprite> ();
+			_Ssalad = GameObject.Find ("saladOntalbe").GetComponent<tk2dSprite> ();
 			if (_Ssalad != null) {
 				GameObject.Find ("Nugget").particleSystem.Play ();
 			}
