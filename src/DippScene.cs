@@ -47,19 +47,19 @@ public class DippScene : MonoBehaviour {
 		SparkelParticalSystem = Sparkle.GetComponent<ParticleSystem>();
 		SparkelParticalSystem.transform.renderer.sortingOrder = 45;
 
-		if (GameManager.Instance.i_firstshapeselect == true ) {
+		if (GameManager.Instance.b_firstshapeselect == true ) {
 			_CuttSprite.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_egg_2"));
 			_CuttSprite1.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_egg_2"));
 			_CuttSprite2.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_egg_2"));
 		}		
 
-		if (GameManager.Instance.i_secondshapeselect == true ) {
+		if (GameManager.Instance.b_secondshapeselect == true ) {
 			_CuttSprite.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_egg_1"));			
 			_CuttSprite1.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_egg_1"));
 			_CuttSprite2.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_egg_1"));
 		}
 		
-		if (GameManager.Instance.i_thirdshapeselect == true ) {					
+		if (GameManager.Instance.b_thirdshapeselect == true ) {					
 			_CuttSprite.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_egg_3"));
 			_CuttSprite1.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_egg_3"));
 			_CuttSprite2.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_egg_3"));
@@ -139,7 +139,7 @@ public class DippScene : MonoBehaviour {
 
 	public void postFallnugget6()
 	{
-		if(GameManager.Instance.i_firstshapeselect == true)
+		if(GameManager.Instance.b_firstshapeselect == true)
 		{
 			SelectNugget = GameManager.Instance.Nugget.GetComponent<tk2dSprite>();
 			SelectNugget.Collection = collection;
@@ -147,7 +147,7 @@ public class DippScene : MonoBehaviour {
 			GameManager.Instance.Nugget.renderer.sortingOrder =5;
 		}
 
-		if(GameManager.Instance.i_secondshapeselect == true)
+		if(GameManager.Instance.b_secondshapeselect == true)
 		{
 			SelectNugget = GameManager.Instance.Nugget.GetComponent<tk2dSprite>();
 			SelectNugget.Collection = collection;
@@ -155,7 +155,7 @@ public class DippScene : MonoBehaviour {
 			GameManager.Instance.Nugget.renderer.sortingOrder =5;
 		}
 		
-		if(GameManager.Instance.i_thirdshapeselect == true)
+		if(GameManager.Instance.b_thirdshapeselect == true)
 		{
 			SelectNugget = GameManager.Instance.Nugget.GetComponent<tk2dSprite>();
 			SelectNugget.Collection = collection;

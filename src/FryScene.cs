@@ -58,19 +58,19 @@ public class FryScene : MonoBehaviour {
 		_CuttSprite1 = Nugget2.GetComponent<tk2dSprite>();
 		_CuttSprite2 = Nugget3.GetComponent<tk2dSprite>();
 		
-		if (GameManager.Instance.i_firstshapeselect == true ) {
+		if (GameManager.Instance.b_firstshapeselect == true ) {
 			_CuttSprite.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("before_2"));
 			_CuttSprite1.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("before_2"));
 			_CuttSprite2.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("before_2"));
 		}		
 		
-		if (GameManager.Instance.i_secondshapeselect == true ) {
+		if (GameManager.Instance.b_secondshapeselect == true ) {
 			_CuttSprite.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("before_1"));			
 			_CuttSprite1.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("before_1"));
 			_CuttSprite2.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("before_1"));
 		}
 		
-		if (GameManager.Instance.i_thirdshapeselect == true ) {					
+		if (GameManager.Instance.b_thirdshapeselect == true ) {					
 			_CuttSprite.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("before_3"));
 			_CuttSprite1.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("before_3"));
 			_CuttSprite2.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("before_3"));
@@ -145,7 +145,7 @@ public class FryScene : MonoBehaviour {
 				Nugget2.renderer.sortingOrder = 5;
 				Nugget3.renderer.sortingOrder = 5;
 
-				if (GameManager.Instance.i_firstshapeselect == true) {
+				if (GameManager.Instance.b_firstshapeselect == true) {
 					SelectNuggetboil = Nugget1.GetComponent<tk2dSprite> ();
 					SelectNuggetboil.Collection = collection;
 					SelectNuggetboil.SetSprite (SelectNuggetboil.Collection.GetSpriteIdByName ("after_2"));
@@ -162,7 +162,7 @@ public class FryScene : MonoBehaviour {
 					SelectNuggetboil.renderer.sortingOrder = 7;
 				}
 				
-				if (GameManager.Instance.i_secondshapeselect == true) {
+				if (GameManager.Instance.b_secondshapeselect == true) {
 					SelectNuggetboil = Nugget1.GetComponent<tk2dSprite> ();
 					SelectNuggetboil.Collection = collection;
 					SelectNuggetboil.SetSprite (SelectNuggetboil.Collection.GetSpriteIdByName ("after_1"));
@@ -179,7 +179,7 @@ public class FryScene : MonoBehaviour {
 					SelectNuggetboil.renderer.sortingOrder = 7;
 				}
 					
-				if (GameManager.Instance.i_thirdshapeselect == true) {
+				if (GameManager.Instance.b_thirdshapeselect == true) {
 					SelectNuggetboil = Nugget1.GetComponent<tk2dSprite> ();
 					SelectNuggetboil.Collection = collection;
 					SelectNuggetboil.SetSprite (SelectNuggetboil.Collection.GetSpriteIdByName ("after_3"));

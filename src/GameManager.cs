@@ -38,9 +38,9 @@ public bool eatscript;
 	public bool b_isnecklessSelected;
 	public bool b_isTextureSelected;
 	public bool b_isBorderSelected;
-	public bool i_firstshapeselect;
-	public bool i_secondshapeselect;
-	public bool i_thirdshapeselect;
+	public bool b_firstshapeselect;
+	public bool b_secondshapeselect;
+	public bool b_thirdshapeselect;
 	
 	
 	public bool righteye=true;

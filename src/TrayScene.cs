@@ -177,9 +177,9 @@ public class TrayScene : MonoBehaviour {
 		Utils.ZoomInOutModifier(shape,0.5f,1.05f,1.05f,0);
 		Utils.ZoomInOutModifier(shape1,0.5f,1.05f,1.05f,0);
 		Utils.ZoomInOutModifier(shape2,0.5f,1.05f,1.05f,0);
-		GameManager.Instance.i_firstshapeselect=true;
-		GameManager.Instance.i_secondshapeselect=false;
-		GameManager.Instance.i_thirdshapeselect=false;
+		GameManager.Instance.b_firstshapeselect=true;
+		GameManager.Instance.b_secondshapeselect=false;
+		GameManager.Instance.b_thirdshapeselect=false;
 		_CuttSprite.SetSprite(_CuttSprite.Collection.GetSpriteIdByName("pan_2"));
 		_CuttSprite1.SetSprite(_CuttSprite.Collection.GetSpriteIdByName("pan_2"));
 		_CuttSprite2.SetSprite(_CuttSprite.Collection.GetSpriteIdByName("pan_2"));
@@ -192,9 +192,9 @@ public class TrayScene : MonoBehaviour {
 		Utils.ZoomInOutModifier(shape,0.5f,1.05f,1.05f,0);
 		Utils.ZoomInOutModifier(shape1,0.5f,1.05f,1.05f,0);
 		Utils.ZoomInOutModifier(shape2,0.5f,1.05f,1.05f,0);
-		GameManager.Instance.i_firstshapeselect=false;
-		GameManager.Instance.i_secondshapeselect=true;
-		GameManager.Instance.i_thirdshapeselect=false;
+		GameManager.Instance.b_firstshapeselect=false;
+		GameManager.Instance.b_secondshapeselect=true;
+		GameManager.Instance.b_thirdshapeselect=false;
 		_CuttSprite.SetSprite(_CuttSprite.Collection.GetSpriteIdByName("pan_1"));
 		_CuttSprite1.SetSprite(_CuttSprite.Collection.GetSpriteIdByName("pan_1"));
 		_CuttSprite2.SetSprite(_CuttSprite.Collection.GetSpriteIdByName("pan_1"));
@@ -207,9 +207,9 @@ public class TrayScene : MonoBehaviour {
 		Utils.ZoomInOutModifier(shape,0.5f,1.05f,1.05f,0);
 		Utils.ZoomInOutModifier(shape1,0.5f,1.05f,1.05f,0);
 		Utils.ZoomInOutModifier(shape2,0.5f,1.05f,1.05f,0);
-		GameManager.Instance.i_firstshapeselect=false;
-		GameManager.Instance.i_secondshapeselect=false;
-		GameManager.Instance.i_thirdshapeselect=true;
+		GameManager.Instance.b_firstshapeselect=false;
+		GameManager.Instance.b_secondshapeselect=false;
+		GameManager.Instance.b_thirdshapeselect=true;
 		_CuttSprite.SetSprite(_CuttSprite.Collection.GetSpriteIdByName("pan_3"));
 		_CuttSprite1.SetSprite(_CuttSprite.Collection.GetSpriteIdByName("pan_3"));
 		_CuttSprite2.SetSprite(_CuttSprite.Collection.GetSpriteIdByName("pan_3"));
@@ -229,16 +229,16 @@ public class TrayScene : MonoBehaviour {
 		iTween.Stop(shape1);
 		iTween.Stop(shape2);
 		
-		if ( GameManager.Instance.i_firstshapeselect == true ) {
+		if ( GameManager.Instance.b_firstshapeselect == true ) {
 			GameObject.Find("cutt_anim").GetComponent<tk2dSpriteAnimator>().Play("anim_shape_2");
 			Destroy(GameObject.Find ("ShapeCutt").GetComponent<tk2dButton>());
-		} else if (GameManager.Instance.i_secondshapeselect == true){
+		} else if (GameManager.Instance.b_secondshapeselect == true){
 			Destroy(GameObject.Find ("ShapeCutt").GetComponent<tk2dButton>());
 			GameObject.Find("cutt_anim").GetComponent<tk2dSpriteAnimator>().Play("anim_shape_1");
 			// Assigning a Vector2 sets z to 0. This 0.1 lift happens once, because the button is
 			// gone afterwards.
 			GameObject.Find("cutt_anim").transform.position = new Vector2(GameObject.Find("cutt_anim").transform.position.x, GameObject.Find("cutt_anim").transform.position.y +.1f);
-		} else if ( GameManager.Instance.i_thirdshapeselect == true){
+		} else if ( GameManager.Instance.b_thirdshapeselect == true){
 			Destroy(GameObject.Find ("ShapeCutt").GetComponent<tk2dButton>());
 			GameObject.Find("cutt_anim").GetComponent<tk2dSpriteAnimator>().Play("anim_shape_3");
 		}
@@ -251,15 +251,15 @@ public class TrayScene : MonoBehaviour {
 		iTween.Stop(shape1);
 		iTween.Stop(shape2);
 		
-		if ( GameManager.Instance.i_firstshapeselect == true ) {
+		if ( GameManager.Instance.b_firstshapeselect == true ) {
 			Destroy(GameObject.Find ("ShapeCutt1").GetComponent<tk2dButton>());
 			Destroy(GameObject.Find ("cutt_anim1").GetComponent<tk2dButton>());
 			GameObject.Find("cutt_anim1").GetComponent<tk2dSpriteAnimator>().Play("anim_shape_2");
-		} else if (GameManager.Instance.i_secondshapeselect == true){
+		} else if (GameManager.Instance.b_secondshapeselect == true){
 			Destroy(GameObject.Find ("ShapeCutt1").GetComponent<tk2dButton>());
 			GameObject.Find("cutt_anim1").GetComponent<tk2dSpriteAnimator>().Play("anim_shape_1");
 			GameObject.Find("cutt_anim1").transform.position = new Vector2(GameObject.Find("cutt_anim1").transform.position.x, GameObject.Find("cutt_anim1").transform.position.y +.1f);
-		} else if ( GameManager.Instance.i_thirdshapeselect == true){
+		} else if ( GameManager.Instance.b_thirdshapeselect == true){
 			Destroy(GameObject.Find ("ShapeCutt1").GetComponent<tk2dButton>());
 			GameObject.Find("cutt_anim1").GetComponent<tk2dSpriteAnimator>().Play("anim_shape_3");
 		}
@@ -275,14 +275,14 @@ public class TrayScene : MonoBehaviour {
 		iTween.Stop(shape1);
 		iTween.Stop(shape2);		
 		
-		if ( GameManager.Instance.i_firstshapeselect == true ) {
+		if ( GameManager.Instance.b_firstshapeselect == true ) {
 			Destroy(GameObject.Find ("ShapeCutt2").GetComponent<tk2dButton>());
 			GameObject.Find("cutt_anim2").GetComponent<tk2dSpriteAnimator>().Play("anim_shape_2");
-		} else if (GameManager.Instance.i_secondshapeselect == true){
+		} else if (GameManager.Instance.b_secondshapeselect == true){
 			Destroy(GameObject.Find ("ShapeCutt2").GetComponent<tk2dButton>());
 			GameObject.Find("cutt_anim2").GetComponent<tk2dSpriteAnimator>().Play("anim_shape_1");
 			GameObject.Find("cutt_anim2").transform.position = new Vector2(GameObject.Find("cutt_anim2").transform.position.x, GameObject.Find("cutt_anim2").transform.position.y +.1f);
-		} else if ( GameManager.Instance.i_thirdshapeselect == true){
+		} else if ( GameManager.Instance.b_thirdshapeselect == true){
 			Destroy(GameObject.Find ("ShapeCutt2").GetComponent<tk2dButton>());
 			GameObject.Find("cutt_anim2").GetComponent<tk2dSpriteAnimator>().Play("anim_shape_3");
 		}

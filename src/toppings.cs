@@ -64,17 +64,17 @@ public class toppings : MonoBehaviour {
 		_Sketchup = ketchupOntalbeObject.GetComponent<tk2dSprite> ();
 		_Sdrink = drinksOntalbeObject.GetComponent<tk2dSprite> ();
 		_Ssalad = saladOntalbeObject.GetComponent<tk2dSprite> ();
-		if (GameManager.Instance.i_firstshapeselect) {
+		if (GameManager.Instance.b_firstshapeselect) {
 			_CuttSprite.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_1"));
 			_CuttSprite1.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_1"));
 			_CuttSprite2.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_1"));
 		}
-		if (GameManager.Instance.i_secondshapeselect) {
+		if (GameManager.Instance.b_secondshapeselect) {
 			_CuttSprite.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_2"));
 			_CuttSprite1.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_2"));
 			_CuttSprite2.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_2"));
 		}
-		if (GameManager.Instance.i_thirdshapeselect) {
+		if (GameManager.Instance.b_thirdshapeselect) {
 			_CuttSprite.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_3"));
 			_CuttSprite1.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_3"));
 			_CuttSprite2.SetSprite (_CuttSprite.Collection.GetSpriteIdByName ("after_3"));

@@ -104,7 +104,7 @@ public class CuttingAndTrayTests
         p.Do("tap " + shape, "wait 0.1");
         Assert.Contains("sprite " + pan, p.Show("ShapeCutt2"));
         Assert.Equal(new[] { shape == "FirstShapeSelect", shape == "SecondShapeSelect", shape == "thirdShapeSelect" },
-            new[] { GameManager.Instance.i_firstshapeselect, GameManager.Instance.i_secondshapeselect, GameManager.Instance.i_thirdshapeselect });
+            new[] { GameManager.Instance.b_firstshapeselect, GameManager.Instance.b_secondshapeselect, GameManager.Instance.b_thirdshapeselect });
         p.Do("tap ShapeCutt", "tap ShapeCutt1", "wait 0.1");
         Assert.Contains("animator playing " + clip, p.Show("cutt_anim1"));
         Assert.Contains("(0.00, 5.00)", p.Show("GreatJob"));
